@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+
+public class QuestionController : MonoBehaviour
+{
+    public Image m_Image;
+    Scene m_Scene;
+    Color tmp;
+    public static bool prepageImage = true;
+
+    void Start()
+    {
+        m_Image = GetComponent<Image>();
+        m_Scene = SceneManager.GetActiveScene();
+       
+    }
+
+    void Update()
+    {
+        if (prepageImage == true)
+        {
+            if (m_Scene.name == "Countries")
+            {
+                m_Image.sprite = Resources.Load<Sprite>("Images/" + m_Scene.name + "/" + GameController.LevelCountries + "_q");
+            }
+
+            prepageImage = false;
+        }
+    }
+}
