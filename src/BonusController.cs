@@ -130,6 +130,7 @@ public class BonusController : MonoBehaviour
             
             FrozenAnimation.DropAnimations = true;
             SlowTimerActivated = false;
+            SlowTimer = 0;
         }
 
         // Running out of lives also cancels a freeze.
@@ -139,6 +140,7 @@ public class BonusController : MonoBehaviour
             
             FrozenAnimation.DropAnimations = true;
             SlowTimerActivated = false;
+            SlowTimer = 0;
         }
 
         

@@ -15,6 +15,7 @@ public class SaveLoadController : MonoBehaviour
         public int PlayerLevelSinema;
         public int PlayerLevelSpor;
         public int PlayerLevelMuzik;
+        public int PlayerLevelBilim;
 
         //Unlocked Categories
         public bool UnlockedCategoryMuzik;
@@ -37,6 +38,11 @@ public class SaveLoadController : MonoBehaviour
         public int adCounter;
     }
 
+    private void Awake()
+    {
+        Load();
+    }
+
     public static void Save()
     {
         SaveLoadController.PlayerData data = new SaveLoadController.PlayerData();
@@ -49,6 +55,7 @@ public class SaveLoadController : MonoBehaviour
         data.PlayerLevelSinema = GameController.LevelSinema;
         data.PlayerLevelSpor = GameController.LevelSpor;
         data.PlayerLevelMuzik = GameController.LevelMuzik;
+        data.PlayerLevelBilim = GameController.LevelBilim;
 
         data.UnlockedCategoryMuzik = LevelController.LockedMuzik;
         data.UnlockedCategoryBilim = LevelController.LockedBilim;
@@ -95,6 +102,7 @@ public class SaveLoadController : MonoBehaviour
             GameController.LevelSinema = data.PlayerLevelSinema;
             GameController.LevelSpor = data.PlayerLevelSpor;
             GameController.LevelMuzik = data.PlayerLevelMuzik;
+            GameController.LevelBilim = data.PlayerLevelBilim;
 
             LevelController.LockedMuzik = data.UnlockedCategoryMuzik;
             LevelController.LockedBilim = data.UnlockedCategoryBilim;
