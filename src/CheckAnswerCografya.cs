@@ -1,0 +1,4 @@
+/// <summary>Checks the answers in the Cografya scene.</summary>
+public class CheckAnswerCografya : AnswerChecker<CheckAnswerCografya>
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>Checks the answers in the Muzik scene.</summary>
+public class CheckAnswerMuzik : AnswerChecker<CheckAnswerMuzik>
+{
+}

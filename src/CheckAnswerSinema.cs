@@ -1,0 +1,4 @@
+/// <summary>Checks the answers in the Sinema scene.</summary>
+public class CheckAnswerSinema : AnswerChecker<CheckAnswerSinema>
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>Checks the answers in the Logos scene.</summary>
+public class CheckAnswers : AnswerChecker<CheckAnswers>
+{
+}

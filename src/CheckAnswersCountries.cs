@@ -1,0 +1,4 @@
+/// <summary>Checks the answers in the Countries scene.</summary>
+public class CheckAnswersCountries : AnswerChecker<CheckAnswersCountries>
+{
+}
