@@ -137,9 +137,10 @@ public class GameController : MonoBehaviour
         CorrectScreen.SetActive(false);
     }
 
-    /// <summary>Marks one wrong answer that is not marked yet, picked at random; no life is taken.</summary>
+    /// <summary>Counts a use and marks one wrong answer that is not marked yet, picked at random; no life is taken.</summary>
     void EliminateWrongAnswer()
     {
+        BonusController.EliminatedUsedFor++;
         int rightAnswer = AnswerChecker.RightAnswer(xmlRawFile, SceneLevel(m_Scene.name));
         List<int> unmarked = new List<int>();
         for (int position = 1; position <= 3; position++)
@@ -156,6 +157,5 @@ public class GameController : MonoBehaviour
         BonusController.EliminateRandomizer = unmarked[Random.Range(0, unmarked.Count)];
         AnswerChecker.Mark(BonusController.EliminateRandomizer);
         BonusController.EliminateRandomizerUsed = BonusController.EliminateRandomizer;
-        BonusController.EliminatedUsedFor++;
     }
 }
