@@ -91,11 +91,13 @@ public static class Host
         return false;
     }
 
-    /// <summary>Runs frames until no scene is loading, then prints the screen.</summary>
+    /// <summary>Runs three frames, a tenth of a second, counted again after a scene load, then prints the screen.</summary>
     static void Step()
     {
-        while (Engine.Frame(FrameLength))
+        int frames = 0;
+        while (frames < 3)
         {
+            frames = Engine.Frame(FrameLength) ? 0 : frames + 1;
         }
         Show();
     }
