@@ -7,13 +7,13 @@ using System.Linq;
 
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable, Subscription }
+    public enum ProductType { Consumable }
 
-    public enum PurchaseProcessingResult { Complete, Pending }
+    public enum PurchaseProcessingResult { Complete }
 
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+    public enum InitializationFailureReason { PurchasingUnavailable }
 
-    public enum PurchaseFailureReason { PurchasingUnavailable, PaymentDeclined, UserCancelled, Unknown }
+    public enum PurchaseFailureReason { PurchasingUnavailable }
 
     public interface IStoreListener
     {
@@ -82,11 +82,7 @@ namespace UnityEngine.Purchasing
         }
     }
 
-    public interface IPurchasingModule
-    {
-    }
-
-    public class StandardPurchasingModule : IPurchasingModule
+    public class StandardPurchasingModule
     {
         public static StandardPurchasingModule Instance()
         {
@@ -98,7 +94,7 @@ namespace UnityEngine.Purchasing
     {
         internal ProductCollection products = new ProductCollection();
 
-        public static ConfigurationBuilder Instance(IPurchasingModule module)
+        public static ConfigurationBuilder Instance(StandardPurchasingModule module)
         {
             return new ConfigurationBuilder();
         }
