@@ -47,5 +47,6 @@ public class AdManager : MonoBehaviour
 
         // Create a banner at the bottom of the screen.
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+        bannerView.LoadAd(new AdRequest.Builder().Build());
     }
 }

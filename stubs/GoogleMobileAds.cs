@@ -32,9 +32,18 @@ namespace GoogleMobileAds.Api
 
     public class BannerView
     {
+        readonly string adUnitId;
+        readonly AdPosition position;
+
         public BannerView(string adUnitId, AdSize adSize, AdPosition position)
         {
-            Debug.Log("Ads: banner " + adUnitId + " requested at the " + position);
+            this.adUnitId = adUnitId;
+            this.position = position;
+        }
+
+        public void LoadAd(AdRequest request)
+        {
+            Debug.Log("Ads: banner " + adUnitId + " loaded at the " + position);
         }
     }
 

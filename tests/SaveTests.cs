@@ -61,7 +61,7 @@ public class SaveTests : Play
     {
         string screen = Restart();
         Assert.Contains("Ads: initialized", screen);
-        Assert.Contains("Ads: banner", screen);
+        Assert.Contains("Ads: banner ca-app-pub-0000000000000000/0000000000 loaded at the Bottom", screen);
         Assert.DoesNotContain("Ads: initialized", Do("open History"));
 
         AdManager.adCounter = 19;
