@@ -11,7 +11,7 @@ public class LevelController : MonoBehaviour
 	public static int LevelCapCografya = 100;
 	public static int LevelCapSinema = 80;
 	public static int LevelCapSpor = 75;
-	public static int LevelCapMuzik;
+	public static int LevelCapMuzik = 50;
 	public static int LevelCapBilim = 50;
 	
 	public static bool LockedMuzik = true;

@@ -7,7 +7,7 @@ public class MenuTests : Play
     {
         string screen = Do("open MainMenu");
         Assert.Contains("text LevelTextLogos: 0 / 80", screen);
-        Assert.Contains("shown: LevelMuzikCompleted", screen);
+        Assert.Contains("shown: LockedMuzikIcon", screen);
         Assert.Contains("shown: LockedBilimIcon", screen);
 
         GameController.Level = 81;

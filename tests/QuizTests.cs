@@ -100,7 +100,8 @@ public class QuizTests : Play
     [Fact]
     public void PastItsCapACategoryShowsCompletedAndStopsTime()
     {
-        Assert.Contains("shown: CategoryCompletedScreen", Do("open Muzik"));
+        GameController.LevelBilim = 51;
+        Assert.Contains("shown: CategoryCompletedScreen", Do("open Bilim"));
         Assert.Contains("text TimerText: 19", Do("wait 3"));
     }
 }
