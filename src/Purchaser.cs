@@ -232,12 +232,12 @@ public class Purchaser : MonoBehaviour, IStoreListener
         // Overall Purchasing system, configured with products for this application.
         m_StoreController = controller;
 
-        priceText500g.text = m_StoreController.products.WithID("hangissi_500g").metadata.localizedPriceString;
-        priceText2000g.text = m_StoreController.products.WithID("hangissi_2000g").metadata.localizedPriceString;
-		priceText4100g.text = m_StoreController.products.WithID("hangissi_4100g").metadata.localizedPriceString;
-        priceText8400g.text = m_StoreController.products.WithID("hangissi_8400g").metadata.localizedPriceString;
-        priceText17000g.text = m_StoreController.products.WithID("hangissi_17000g").metadata.localizedPriceString;
-		priceText35000g.text = m_StoreController.products.WithID("hangissi_35000g").metadata.localizedPriceString;
+        priceText500g.text = m_StoreController.products.WithID(HANGISSI_500).metadata.localizedPriceString;
+        priceText2000g.text = m_StoreController.products.WithID(HANGISSI_2000).metadata.localizedPriceString;
+		priceText4100g.text = m_StoreController.products.WithID(HANGISSI_4100).metadata.localizedPriceString;
+        priceText8400g.text = m_StoreController.products.WithID(HANGISSI_8400).metadata.localizedPriceString;
+        priceText17000g.text = m_StoreController.products.WithID(HANGISSI_17000).metadata.localizedPriceString;
+		priceText35000g.text = m_StoreController.products.WithID(HANGISSI_35000).metadata.localizedPriceString;
 
         // Store specific subsystem, for accessing device-specific store features.
         m_StoreExtensionProvider = extensions;
