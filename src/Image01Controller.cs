@@ -29,8 +29,8 @@ public class Image01Controller : MonoBehaviour
         m_Image = GetComponent<Image>();
         // Copied once here; Update changes only the alpha of this copy, so the original colour is
         // kept for later restores.
-        tmp = m_Image.GetComponent<Image>().color;
-        tmpText = AnswerText.GetComponent<Text>().color;
+        tmp = m_Image.color;
+        tmpText = AnswerText.color;
         m_Scene = SceneManager.GetActiveScene();
     }
     void Update()
@@ -60,12 +60,12 @@ public class Image01Controller : MonoBehaviour
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
                 tmp.a = 0.2f;
-                m_Image.GetComponent<Image>().color = tmp;
+                m_Image.color = tmp;
             }
             else
             {
                 tmpText.a = 0.3f;
-                AnswerText.GetComponent<Text>().color = tmpText;
+                AnswerText.color = tmpText;
             }
         }
         else
@@ -73,12 +73,12 @@ public class Image01Controller : MonoBehaviour
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
                 tmp.a = 1f;
-                m_Image.GetComponent<Image>().color = tmp;
+                m_Image.color = tmp;
             }
             else
             {
                 tmpText.a = 1f;
-                AnswerText.GetComponent<Text>().color = tmpText;
+                AnswerText.color = tmpText;
             }
         }
     }

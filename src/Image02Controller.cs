@@ -26,8 +26,8 @@ public class Image02Controller : MonoBehaviour
     {
         m_Image = GetComponent<Image>();
         // Alpha is the only channel changed later, so this copy keeps the starting RGB.
-        tmp = m_Image.GetComponent<Image>().color;
-        tmpText = AnswerText.GetComponent<Text>().color;
+        tmp = m_Image.color;
+        tmpText = AnswerText.color;
         m_Scene = SceneManager.GetActiveScene();
     }
     void Update()
@@ -54,12 +54,12 @@ public class Image02Controller : MonoBehaviour
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
                 tmp.a = 0.2f;
-                m_Image.GetComponent<Image>().color = tmp;
+                m_Image.color = tmp;
             }
             else
             {
                 tmpText.a = 0.3f;
-                AnswerText.GetComponent<Text>().color = tmpText;
+                AnswerText.color = tmpText;
             }
         }
         else
@@ -67,12 +67,12 @@ public class Image02Controller : MonoBehaviour
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
                 tmp.a = 1f;
-                m_Image.GetComponent<Image>().color = tmp;
+                m_Image.color = tmp;
             }
             else
             {
                 tmpText.a = 1f;
-                AnswerText.GetComponent<Text>().color = tmpText;
+                AnswerText.color = tmpText;
             }
         }
     }

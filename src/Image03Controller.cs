@@ -27,8 +27,8 @@ public class Image03Controller : MonoBehaviour
         m_Image = GetComponent<Image>();
         // Kept as a copy whose alpha alone is changed, so restoring to 1 brings back the original
         // colour.
-        tmp = m_Image.GetComponent<Image>().color;
-        tmpText = AnswerText.GetComponent<Text>().color;
+        tmp = m_Image.color;
+        tmpText = AnswerText.color;
         m_Scene = SceneManager.GetActiveScene();
     }
     void Update()
@@ -56,12 +56,12 @@ public class Image03Controller : MonoBehaviour
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
                 tmp.a = 0.2f;
-                m_Image.GetComponent<Image>().color = tmp;
+                m_Image.color = tmp;
             }
             else
             {
                 tmpText.a = 0.3f;
-                AnswerText.GetComponent<Text>().color = tmpText;
+                AnswerText.color = tmpText;
             }
         }
         else
@@ -69,12 +69,12 @@ public class Image03Controller : MonoBehaviour
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
                 tmp.a = 1f;
-                m_Image.GetComponent<Image>().color = tmp;
+                m_Image.color = tmp;
             }
             else
             {
                 tmpText.a = 1f;
-                AnswerText.GetComponent<Text>().color = tmpText;
+                AnswerText.color = tmpText;
             }
         }
     }
