@@ -12,8 +12,8 @@ public class Image01Controller : MonoBehaviour
     
     public Image m_Image;
     public static bool WrongAnswer;
-    Color tmp;
-    Color tmpText;
+    Color imageColor;
+    Color textColor;
     /// <summary>
     /// Static, so it is shared by every instance of this class and survives scene loads. The sprite
     /// loads once after it becomes true; setting it true again is what reloads the picture for a
@@ -29,8 +29,8 @@ public class Image01Controller : MonoBehaviour
         m_Image = GetComponent<Image>();
         // Copied once here; Update changes only the alpha of this copy, so the original colour is
         // kept for later restores.
-        tmp = m_Image.color;
-        tmpText = AnswerText.color;
+        imageColor = m_Image.color;
+        textColor = AnswerText.color;
         m_Scene = SceneManager.GetActiveScene();
     }
     void Update()
@@ -59,26 +59,26 @@ public class Image01Controller : MonoBehaviour
         {
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
-                tmp.a = 0.2f;
-                m_Image.color = tmp;
+                imageColor.a = 0.2f;
+                m_Image.color = imageColor;
             }
             else
             {
-                tmpText.a = 0.3f;
-                AnswerText.color = tmpText;
+                textColor.a = 0.3f;
+                AnswerText.color = textColor;
             }
         }
         else
         {
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
-                tmp.a = 1f;
-                m_Image.color = tmp;
+                imageColor.a = 1f;
+                m_Image.color = imageColor;
             }
             else
             {
-                tmpText.a = 1f;
-                AnswerText.color = tmpText;
+                textColor.a = 1f;
+                AnswerText.color = textColor;
             }
         }
     }

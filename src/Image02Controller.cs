@@ -11,8 +11,8 @@ public class Image02Controller : MonoBehaviour
     
     public Image m_Image;
     public static bool WrongAnswer;
-    Color tmp;
-    Color tmpText;
+    Color imageColor;
+    Color textColor;
     /// <summary>
     /// Static and shared by all instances of this class; it must be set true again to load the next
     /// level's picture.
@@ -26,8 +26,8 @@ public class Image02Controller : MonoBehaviour
     {
         m_Image = GetComponent<Image>();
         // Alpha is the only channel changed later, so this copy keeps the starting RGB.
-        tmp = m_Image.color;
-        tmpText = AnswerText.color;
+        imageColor = m_Image.color;
+        textColor = AnswerText.color;
         m_Scene = SceneManager.GetActiveScene();
     }
     void Update()
@@ -53,26 +53,26 @@ public class Image02Controller : MonoBehaviour
             // 0.3. Reapplied every frame.
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
-                tmp.a = 0.2f;
-                m_Image.color = tmp;
+                imageColor.a = 0.2f;
+                m_Image.color = imageColor;
             }
             else
             {
-                tmpText.a = 0.3f;
-                AnswerText.color = tmpText;
+                textColor.a = 0.3f;
+                AnswerText.color = textColor;
             }
         }
         else
         {
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
-                tmp.a = 1f;
-                m_Image.color = tmp;
+                imageColor.a = 1f;
+                m_Image.color = imageColor;
             }
             else
             {
-                tmpText.a = 1f;
-                AnswerText.color = tmpText;
+                textColor.a = 1f;
+                AnswerText.color = textColor;
             }
         }
     }

@@ -11,8 +11,8 @@ public class Image03Controller : MonoBehaviour
     
     public Image m_Image;
     public static bool WrongAnswer;
-    Color tmp;
-    Color tmpText;
+    Color imageColor;
+    Color textColor;
     /// <summary>
     /// Static, so one flag covers every instance of this class across scenes; set it true to reload
     /// for a new level.
@@ -27,8 +27,8 @@ public class Image03Controller : MonoBehaviour
         m_Image = GetComponent<Image>();
         // Kept as a copy whose alpha alone is changed, so restoring to 1 brings back the original
         // colour.
-        tmp = m_Image.color;
-        tmpText = AnswerText.color;
+        imageColor = m_Image.color;
+        textColor = AnswerText.color;
         m_Scene = SceneManager.GetActiveScene();
     }
     void Update()
@@ -55,26 +55,26 @@ public class Image03Controller : MonoBehaviour
             // 1 once WrongAnswer clears.
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
-                tmp.a = 0.2f;
-                m_Image.color = tmp;
+                imageColor.a = 0.2f;
+                m_Image.color = imageColor;
             }
             else
             {
-                tmpText.a = 0.3f;
-                AnswerText.color = tmpText;
+                textColor.a = 0.3f;
+                AnswerText.color = textColor;
             }
         }
         else
         {
             if (m_Scene.name == "Countries" || m_Scene.name == "Logos")
             {
-                tmp.a = 1f;
-                m_Image.color = tmp;
+                imageColor.a = 1f;
+                m_Image.color = imageColor;
             }
             else
             {
-                tmpText.a = 1f;
-                AnswerText.color = tmpText;
+                textColor.a = 1f;
+                AnswerText.color = textColor;
             }
         }
     }
