@@ -7,7 +7,6 @@ public class QuestionController : MonoBehaviour
 {
     public Image m_Image;
     Scene m_Scene;
-    Color tmp;
     public static bool prepageImage = true;
 
     void Start()
