@@ -125,10 +125,10 @@ public class GameController : MonoBehaviour
         Image01Controller.WrongAnswer = false;
         Image02Controller.WrongAnswer = false;
         Image03Controller.WrongAnswer = false;
-        Image01Controller.prepageImage = true;
-        Image02Controller.prepageImage = true;
-        Image03Controller.prepageImage = true;
-        QuestionController.prepageImage = true;
+        Image01Controller.prepareImage = true;
+        Image02Controller.prepareImage = true;
+        Image03Controller.prepareImage = true;
+        QuestionController.prepareImage = true;
         QuestionManager.BringNextQuestion = true;
         HealthController.ClearWrongAnswers = true;
         BonusController.EliminatedUsedFor = 0;

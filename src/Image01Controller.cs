@@ -19,7 +19,7 @@ public class Image01Controller : MonoBehaviour
     /// loads once after it becomes true; setting it true again is what reloads the picture for a
     /// new level.
     /// </summary>
-    public static bool prepageImage = true;
+    public static bool prepareImage = true;
     Scene m_Scene;
     public static string Answer;
     public Text AnswerText;
@@ -35,7 +35,7 @@ public class Image01Controller : MonoBehaviour
     }
     void Update()
     {
-        if (prepageImage == true)
+        if (prepareImage == true)
         {
             if (m_Scene.name == "Logos")
             {
@@ -49,7 +49,7 @@ public class Image01Controller : MonoBehaviour
             }
             // Cleared after one frame's attempt, whether or not a scene matched, so later frames
             // skip the load.
-            prepageImage = false;   
+            prepareImage = false;   
         }
 
         // Image scenes dim the picture to 0.2 alpha; text-only scenes dim the label to 0.3

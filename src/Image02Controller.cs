@@ -17,7 +17,7 @@ public class Image02Controller : MonoBehaviour
     /// Static and shared by all instances of this class; it must be set true again to load the next
     /// level's picture.
     /// </summary>
-    public static bool prepageImage = true;
+    public static bool prepareImage = true;
     Scene m_Scene;
     public static string Answer;
     public Text AnswerText;
@@ -32,7 +32,7 @@ public class Image02Controller : MonoBehaviour
     }
     void Update()
     {
-        if (prepageImage == true)
+        if (prepareImage == true)
         {
             if (m_Scene.name == "Logos")
             {
@@ -44,7 +44,7 @@ public class Image02Controller : MonoBehaviour
                 m_Image.sprite = Resources.Load<Sprite>("Images/" + m_Scene.name + "/" + GameController.LevelCountries + "_02");
             }
             // Reset even when the scene uses text only, so the load is tried once per request.
-            prepageImage = false;
+            prepareImage = false;
         }
         
         if (WrongAnswer == true)

@@ -17,7 +17,7 @@ public class Image03Controller : MonoBehaviour
     /// Static, so one flag covers every instance of this class across scenes; set it true to reload
     /// for a new level.
     /// </summary>
-    public static  bool prepageImage = true;
+    public static  bool prepareImage = true;
     Scene m_Scene;
     public static string Answer;
     public Text AnswerText;
@@ -33,7 +33,7 @@ public class Image03Controller : MonoBehaviour
     }
     void Update()
     {
-        if (prepageImage == true)
+        if (prepareImage == true)
         {
             if(m_Scene.name == "Logos")
             { 
@@ -46,7 +46,7 @@ public class Image03Controller : MonoBehaviour
                 m_Image.sprite = Resources.Load<Sprite>("Images/" + m_Scene.name + "/" + GameController.LevelCountries + "_03");
             }
             // Cleared after the one attempt regardless of scene.
-            prepageImage = false;
+            prepareImage = false;
         }
 
         if (WrongAnswer == true)

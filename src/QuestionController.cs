@@ -7,7 +7,7 @@ public class QuestionController : MonoBehaviour
 {
     public Image m_Image;
     Scene m_Scene;
-    public static bool prepageImage = true;
+    public static bool prepareImage = true;
 
     void Start()
     {
@@ -18,14 +18,14 @@ public class QuestionController : MonoBehaviour
 
     void Update()
     {
-        if (prepageImage == true)
+        if (prepareImage == true)
         {
             if (m_Scene.name == "Countries")
             {
                 m_Image.sprite = Resources.Load<Sprite>("Images/" + m_Scene.name + "/" + GameController.LevelCountries + "_q");
             }
 
-            prepageImage = false;
+            prepareImage = false;
         }
     }
 }
