@@ -45,7 +45,7 @@ public class SaveLoadController : MonoBehaviour
 
     public static void Save()
     {
-        SaveLoadController.PlayerData data = new SaveLoadController.PlayerData();
+        PlayerData data = new PlayerData();
 
         data.PlayerLevelLogos = GameController.Level;
         data.PlayerLevelCountries = GameController.LevelCountries;
@@ -80,10 +80,10 @@ public class SaveLoadController : MonoBehaviour
         if (File.Exists(Application.persistentDataPath + "/playerInfo.dat"))
         {
             string json = File.ReadAllText(Application.persistentDataPath + "/playerInfo.dat");
-            SaveLoadController.PlayerData data;
+            PlayerData data;
             try
             {
-                data = JsonUtility.FromJson<SaveLoadController.PlayerData>(json);
+                data = JsonUtility.FromJson<PlayerData>(json);
             }
             catch (System.ArgumentException)
             {
